@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using Newtonsoft.Json;
-using fibex4flexrayLib_200;
-using LiquidTechnologies.Runtime.Net4;
 
 namespace SolvaNix
 {

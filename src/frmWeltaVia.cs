@@ -176,6 +176,7 @@ namespace SolvaNix
 
         private void toolPackage_Click(object sender, EventArgs e)
         {
+            toolOpenFile_Click(sender, e);
         }
 
         private void ConverFibex(object sender, EventArgs e)
@@ -184,6 +185,7 @@ namespace SolvaNix
 
         private void miExit_Click(object sender, EventArgs e)
         {
+            Application.Exit();
         }
 
         private void miProperty_Click(object sender, EventArgs e)
@@ -199,7 +201,7 @@ namespace SolvaNix
         /// <summary>
         /// A non-null value means a file is loaded; both view handlers check this.
         /// </summary>
-        private FIBEX objFibex;
+        private FibexXml.FIBEX objFibex;
         private string strCurrentFileName;
         private uFibex fibexDocument;
 
