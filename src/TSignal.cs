@@ -41,7 +41,6 @@ namespace SolvaNix
         {
             if (ASignalObject != null)
             {
-                texttable.Clear();
                 id = ASignalObject.ID;
                 short_name = ASignalObject.SHORT_NAME;
                 if (ASignalObject.DEFAULT_VALUE != null)

@@ -5,7 +5,6 @@ namespace AA
     public class UNIT : XmlObjectBase
     {
         public string ID { get; set; }
-        public string SHORT_NAME { get; set; }
         public string DISPLAY_NAME { get; set; }
     }
 }

@@ -118,7 +118,6 @@ namespace FibexXml
 
     public class ECU_PORT_TYPE : XmlObjectBase
     {
-        public string ID { get; set; }
         public REF_TYPE FRAME_TRIGGERING_REF { get; set; }
     }
 
@@ -163,7 +162,6 @@ namespace FibexXml
 
     public class PDU_INSTANCE : XmlObjectBase
     {
-        public string ID { get; set; }
         public REF_TYPE PDU_REF { get; set; }
     }
 
@@ -250,7 +248,6 @@ namespace FibexXml
     public class CODING_TYPE : XmlObjectBase
     {
         public string ID { get; set; }
-        public string SHORT_NAME { get; set; }
         public CODED_TYPE CODED_TYPE { get; set; }
         public COMPU_METHODS COMPU_METHODS { get; set; }
     }
@@ -270,7 +267,6 @@ namespace FibexXml
 
     public class COMPU_METHOD : XmlObjectBase
     {
-        public string SHORT_NAME { get; set; }
         public string CATEGORY { get; set; }
         public REF_TYPE UNIT_REF { get; set; }
         public PHYS_CONSTRS PHYS_CONSTRS { get; set; }

@@ -5,7 +5,6 @@ namespace flexray
 {
     public class CLUSTER_TYPE : XmlObjectBase
     {
-        public string ID { get; set; }
         public string SHORT_NAME { get; set; }
         public string LONG_NAME { get; set; }
         public FibexXml.DESC_LIST DESC { get; set; }
@@ -65,7 +64,6 @@ namespace flexray
 
     public class CONTROLLER_TYPE : XmlObjectBase
     {
-        public string ID { get; set; }
         public string SHORT_NAME { get; set; }
         public int MICRO_PER_CYCLE { get; set; }
         public CONTROLLER_TYPE_Type_Seq_Choice CONTROLLER_TYPE_Type_Seq_Choice { get; set; }
@@ -108,7 +106,6 @@ namespace flexray
         public string ChoiceSelectedElement { get; set; }
         public KEY_SLOT STARTUP_SYNC { get; set; }
         public KEY_SLOT SYNC { get; set; }
-        public string NONE { get; set; }
     }
 
     /// <summary>
@@ -126,7 +123,6 @@ namespace flexray
 
     public class CONNECTOR_TYPE : XmlObjectBase, FibexXml.ICONNECTOR_TYPE
     {
-        public string ID { get; set; }
         public FibexXml.REF_TYPE CHANNEL_REF { get; set; }
         public FibexXml.INPUTS INPUTS { get; set; }
         public FibexXml.OUTPUTS OUTPUTS { get; set; }
