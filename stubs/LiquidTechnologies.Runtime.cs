@@ -6,7 +6,6 @@ using System.Collections;
 using System.Globalization;
 using System.Reflection;
 using System.Xml;
-using System.Xml.Schema;
 using System.Xml.Serialization;
 
 namespace LiquidTechnologies.Runtime
@@ -71,10 +70,6 @@ namespace LiquidTechnologies.Runtime
         {
             foreach (XmlAttribute AAttribute in AElement.Attributes)
             {
-                // xmlns declarations and xsi: attributes are not data.
-                if (AAttribute.NamespaceURI == "http://www.w3.org/2000/xmlns/" || AAttribute.NamespaceURI == XmlSchema.InstanceNamespace)
-                    continue;
-
                 PropertyInfo AProperty = FindProperty(AAttribute.LocalName);
                 if (AProperty != null)
                     AProperty.SetValue(this, ConvertText(AAttribute.Value, AProperty.PropertyType), null);
