@@ -64,8 +64,8 @@ namespace SolvaNix
                     uFibex.FFlexrayNetObject.channelList[i].flexray_channel_name + "-");
 
                 // The tag holds the channel's index in channelList. tvECU_AfterSelect casts it
-                // back to int and passes it on as the channel index for FECUListOfChannel,
-                // connector.CONNECTOR and FChannelList, so those lists must follow the same order.
+                // back to int and passes it on as the channel index for FECUListOfChannel and
+                // FChannelList, so those lists must follow the same order.
                 channelNode.Tag = i;
             }
 
@@ -200,8 +200,8 @@ namespace SolvaNix
             udtvTopology = new uDefTreeview(ENODELAYER.EN_IDLE, "Network Topology (" + uFibex.FECUListOfChannel[AChnIndex].Count + ")");
             udtvCluster.Nodes.Add(udtvTopology);
 
-            // Per-channel ECU map. The same AChnIndex also picks the connector on each ECU, so
-            // every ECU must have at least AChnIndex + 1 connectors, or indexing them throws.
+            // Per-channel ECU map. Each ECU's connector is the one whose CHANNEL-REF is this
+            // channel's ID, the same one that put the ECU into this map.
             ECUs = uFibex.FECUListOfChannel[AChnIndex];
 
             foreach (string ECU in ECUs.Keys)
@@ -210,7 +210,7 @@ namespace SolvaNix
 
                 udtvTopology.Nodes.Add(udtvECU);
 
-                FibexXml.CONNECTORS connector = ECUs[ECU].FECU.CONNECTORS;
+                flexray.CONNECTOR_TYPE connector = (flexray.CONNECTOR_TYPE)uFibex.GetTransmitterWakeupChannel(ECUs[ECU].FECU, uFibex.FChannelList[AChnIndex].id);
 
                 // Tx Frames
                 FibexXml.OUTPUTS output;
@@ -221,7 +221,7 @@ namespace SolvaNix
 
                 // Only frame triggerings found in this channel's trigger list are shown; other
                 // references are skipped without notice.
-                output = connector.CONNECTOR[AChnIndex].OUTPUTS;
+                output = connector.OUTPUTS;
 
                 if (output != null)
                 {
@@ -247,7 +247,7 @@ namespace SolvaNix
                 udtvRx = new uDefTreeview(ENODELAYER.EN_IDLE, "Rx Frames");
                 udtvECU.Nodes.Add(udtvRx);
 
-                FibexXml.INPUTS input = connector.CONNECTOR[AChnIndex].INPUTS;
+                FibexXml.INPUTS input = connector.INPUTS;
 
                 // An ECU with no inputs still gets its Tx entries and an empty "Rx Frames" node.
                 // The continue only skips its Rx entries.

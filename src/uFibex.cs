@@ -118,7 +118,7 @@ namespace SolvaNix
         }
 
         // GET TRANSMITTER WAKEUP CHANNEL
-        private FibexXml.ICONNECTOR_TYPE GetTransmitterWakeupChannel(FibexXml.ECU_TYPE AECU, string AFQN)
+        public FibexXml.ICONNECTOR_TYPE GetTransmitterWakeupChannel(FibexXml.ECU_TYPE AECU, string AFQN)
         {
             // Connector whose channel reference matches
             int i = 0;

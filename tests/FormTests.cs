@@ -57,9 +57,12 @@ namespace SolvaNix.Tests
 
                 AChannels.SelectedNode = AChannels.Nodes[1];
                 TreeNode ATopology = ADatabase.Nodes[0].Nodes[4];
-                Assert.Equal("Network Topology (1)", ATopology.Text);
-                Assert.Equal("BrakeCtrl", ATopology.Nodes[0].Text);
-                Assert.Empty(ATopology.Nodes[0].Nodes[1].Nodes);
+                Assert.Equal(new[] { "BrakeCtrl", "GatewayCtrl" }, ATopology.Nodes.Cast<TreeNode>().Select(ANode => ANode.Text));
+                Assert.Empty(ATopology.Nodes[1].Nodes[0].Nodes);
+                ADatabase.SelectedNode = ATopology.Nodes[1].Nodes[1].Nodes[0];
+                Reflect.Call(ADatabase, "OnClick", EventArgs.Empty);
+                Assert.Equal(new[] { "Short Name=BrakeFrame", "Offset [0=3", "Basecycle[0=0", "Repetition [0=1",
+                    "Transmitter Nodes=BrakeCtrl\n", "Receiver Nodes=GatewayCtrl\n" }, Reflect.Rows(Reflect.Get<ListView>(AMatrix, "lstGeneral")));
             }
         }
 
@@ -118,13 +121,13 @@ namespace SolvaNix.Tests
                     ACluster.Nodes.Cast<TreeNode>().Select(ANode => ANode.Text));
                 Assert.Equal("WAKE_UP_SYMBOL_RX_WINDOW: 301", ACluster.Nodes[2].Nodes[5].Text);
                 ListView AGrid = Reflect.Get<ListView>(AParameter, "lvParameter");
-                Assert.Equal(new[] { "BrakeCtrl", "EngineCtrl" },
+                Assert.Equal(new[] { "BrakeCtrl", "EngineCtrl", "GatewayCtrl" },
                     AGrid.Columns.Cast<ColumnHeader>().Skip(1).Select(AColumn => AColumn.Text));
                 ListViewItem AKeySlotUsage = AGrid.Items.Cast<ListViewItem>().Single(AItem => AItem.Text == "KEY_SLOT_USAGE");
                 ListViewItem AKeySlotId = AGrid.Items[AKeySlotUsage.Index + 1];
-                Assert.Equal(new[] { "KEY_SLOT_USAGE", "STARTUP-SYNC", "NONE" },
+                Assert.Equal(new[] { "KEY_SLOT_USAGE", "STARTUP-SYNC", "NONE", "NONE" },
                     AKeySlotUsage.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(ASubItem => ASubItem.Text));
-                Assert.Equal(new[] { "KEY_SLOT_ID", "3", "" },
+                Assert.Equal(new[] { "KEY_SLOT_ID", "3", "", "" },
                     AKeySlotId.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(ASubItem => ASubItem.Text));
 
                 Reflect.Get<ToolStripButton>(AForm, "toolSave").PerformClick();
@@ -150,7 +153,7 @@ namespace SolvaNix.Tests
                 Assert.Equal(180, (int)ANet["cluster"]["wake_up_symbol_tx_idle"]);
                 Assert.Equal("ECU_ENG", (string)ANet["channelList"][0]["ref_ecu_list"][1]["reference_ecu_id"]);
                 Assert.Equal("FR_Brake", (string)ANet["channelList"][0]["ref_ecu_list"][1]["RxFrames"][0]["reference_frame_id"]);
-                Assert.Single(ANet["channelList"][1]["ref_ecu_list"]);
+                Assert.Equal("FR_Brake", (string)ANet["channelList"][1]["ref_ecu_list"][1]["RxFrames"][0]["reference_frame_id"]);
                 Assert.Equal("SIG_State", (string)ANet["signalGroupTable"][0]["ordered_signals"][1]["signal_ref_id"]);
                 Assert.Equal(2.0, (double)ANet["signalTable"][0]["denominator"]);
                 Assert.Equal("Applied", (string)ANet["signalTable"][1]["texttable"][1]["textvalue"]);

@@ -82,7 +82,7 @@ namespace SolvaNix.Tests
             Assert.Equal(new[] { "BrakeCtrl" }, AFibexDocument.GetTransmitterNodesName(0, ABrakeA));
             Assert.Equal(new[] { "EngineCtrl" }, AFibexDocument.GetReceiverNodesName(0, ABrakeA));
             Assert.Equal(new[] { "BrakeCtrl" }, AFibexDocument.GetTransmitterNodesName(1, ABrakeB));
-            Assert.Empty(AFibexDocument.GetReceiverNodesName(1, ABrakeB));
+            Assert.Equal(new[] { "GatewayCtrl" }, AFibexDocument.GetReceiverNodesName(1, ABrakeB));
             Assert.Empty(AFibexDocument.GetTransmitterNodesName(1, ABrakeA));
             Assert.Throws<IndexOutOfRangeException>(() => AFibexDocument.GetTransmitterNodesName(2, ABrakeA));
         }
