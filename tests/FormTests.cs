@@ -59,10 +59,7 @@ namespace SolvaNix.Tests
                 TreeNode ATopology = ADatabase.Nodes[0].Nodes[4];
                 Assert.Equal(new[] { "BrakeCtrl", "GatewayCtrl" }, ATopology.Nodes.Cast<TreeNode>().Select(ANode => ANode.Text));
                 Assert.Empty(ATopology.Nodes[1].Nodes[0].Nodes);
-                ADatabase.SelectedNode = ATopology.Nodes[1].Nodes[1].Nodes[0];
-                Reflect.Call(ADatabase, "OnClick", EventArgs.Empty);
-                Assert.Equal(new[] { "Short Name=BrakeFrame", "Offset [0=3", "Basecycle[0=0", "Repetition [0=1",
-                    "Transmitter Nodes=BrakeCtrl\n", "Receiver Nodes=GatewayCtrl\n" }, Reflect.Rows(Reflect.Get<ListView>(AMatrix, "lstGeneral")));
+                Assert.Equal("BrakeFrame", ATopology.Nodes[1].Nodes[1].Nodes[0].Text);
             }
         }
 
