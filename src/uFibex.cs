@@ -141,7 +141,8 @@ namespace SolvaNix
                 }
             }
 
-            // Null means no connector is on that channel; callers must check before use.
+            // Null means no connector is on that channel. The loader leaves such an ECU out of
+            // FECUListOfChannel, so the view's lookup for an ECU listed there never gets null.
             return null;
         }
     }
