@@ -34,8 +34,8 @@ namespace SolvaNix
             serContext.IgnoreMissingChoice = true;
             serContext.PersistUnknownAttributes = true;
             serContext.PersistUnknownElements = true;
-            // The handler is added again on each call, so the same empty handler can be attached
-            // several times.
+            // Removed first, so the shared context holds the handler once however often this runs.
+            serContext.SerializationError -= new SerializationContext.SerializationErrorEvent(serContext_SerializationError);
             serContext.SerializationError += new SerializationContext.SerializationErrorEvent(serContext_SerializationError);
 
             if (!string.IsNullOrEmpty(inlineSchema))

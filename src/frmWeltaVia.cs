@@ -64,7 +64,8 @@ namespace SolvaNix
 
         /// <summary>
         /// The plugin number picks the external generator. The file path is passed as the start of
-        /// the argument string, and this application exits afterwards so the generator takes over.
+        /// the argument string, and this application exits afterwards so the generator takes over. A
+        /// missing generator is reported, not started.
         /// </summary>
         private void CreateLinDriver(int intPluginNumber, string File)
         {
@@ -88,6 +89,11 @@ namespace SolvaNix
                 if (System.IO.File.Exists(StringResources.YBNDjaTKet8iWewx8p.VIKk8158ac(122)))
                     process.StartInfo.FileName = AppDomain.CurrentDomain.BaseDirectory +
                         StringResources.YBNDjaTKet8iWewx8p.VIKk8158ac(168);
+            }
+            if (string.IsNullOrEmpty(process.StartInfo.FileName))
+            {
+                MessageBox.Show("The generator for this file is missing.");
+                return;
             }
             process.StartInfo.Arguments = File + StringResources.YBNDjaTKet8iWewx8p.VIKk8158ac(212);
             process.Start();
@@ -117,13 +123,13 @@ namespace SolvaNix
                 {
                     if (xmlnode != null)
                     {
-                        // Two root attribute values are loaded in this tool; any other value goes
-                        // to plugin 3 and the external generator.
-                        if (xmlnode.Attributes[StringResources.YBNDjaTKet8iWewx8p.VIKk8158ac(256)].Value == StringResources.YBNDjaTKet8iWewx8p.VIKk8158ac(274))
+                        // Two root attribute values are loaded in this tool; any other value, or
+                        // none, goes to plugin 3 and the external generator.
+                        if (xmlnode.Attributes[StringResources.YBNDjaTKet8iWewx8p.VIKk8158ac(256)]?.Value == StringResources.YBNDjaTKet8iWewx8p.VIKk8158ac(274))
                         {
                             selectPluginNumber = 2;
                         }
-                        else if (xmlnode.Attributes[StringResources.YBNDjaTKet8iWewx8p.VIKk8158ac(256)].Value == StringResources.YBNDjaTKet8iWewx8p.VIKk8158ac(290))
+                        else if (xmlnode.Attributes[StringResources.YBNDjaTKet8iWewx8p.VIKk8158ac(256)]?.Value == StringResources.YBNDjaTKet8iWewx8p.VIKk8158ac(290))
                         {
                             selectPluginNumber = 2;
                         }
@@ -165,6 +171,10 @@ namespace SolvaNix
 
         private void toolOpenFile_Click(object sender, EventArgs e)
         {
+            // Nothing to write before a file is loaded.
+            if (fibexDocument == null)
+                return;
+
             string packageTxt = fibexDocument.FFlexrayNetObject.ToJason(false);
             // Only the file's base name is kept. For example, "bus.xml" becomes the prefix string,
             // then "bus", then the suffix string.

@@ -140,9 +140,15 @@ namespace SolvaNix.Tests
             Directory.CreateDirectory(ADirectory);
             try
             {
+                Environment.CurrentDirectory = ADirectory;
+                using (frmWeltaVia AEmpty = Reflect.Start(Path.Combine(ADirectory, "none.xml")))
+                {
+                    Reflect.Get<ToolStripButton>(AEmpty, "toolPackage").PerformClick();
+                }
+                Assert.Empty(Directory.GetFileSystemEntries(ADirectory));
+
                 using (frmWeltaVia AForm = Reflect.Start(Reflect.DemoPath))
                 {
-                    Environment.CurrentDirectory = ADirectory;
                     Reflect.Get<ToolStripButton>(AForm, "toolPackage").PerformClick();
                 }
                 JObject ANet = JObject.Parse(File.ReadAllText(Path.Combine(ADirectory, "demo")));
@@ -162,6 +168,33 @@ namespace SolvaNix.Tests
             {
                 Environment.CurrentDirectory = AOldDirectory;
                 Directory.Delete(ADirectory, true);
+            }
+        }
+
+        [Fact]
+        public void OpeningFileReportsMissingGenerator()
+        {
+            using (frmWeltaVia AForm = Reflect.Start(Reflect.DemoPath))
+            {
+                // The checked root attribute has a hidden name, so the file goes to the external
+                // generator, whose path is hidden too.
+                Reflect.Get<OpenFileDialog>(AForm, "openFileDialog").FileName = Reflect.DemoPath;
+                int AAccepted = 0;
+                Timer ATimer = new Timer { Interval = 100 };
+                ATimer.Tick += (ASender, AArgs) =>
+                {
+                    Form ADialog = Application.OpenForms.Cast<Form>().Last();
+                    if (ADialog != AForm && ADialog.AcceptButton != null)
+                    {
+                        AAccepted++;
+                        ADialog.AcceptButton.PerformClick();
+                    }
+                };
+                ATimer.Start();
+                Reflect.Get<ToolStripButton>(AForm, "toolBuild").PerformClick();
+                ATimer.Dispose();
+                Assert.Equal(2, AAccepted);
+                Assert.NotNull(Reflect.View<uCommunicationMatrix>(AForm));
             }
         }
 
