@@ -59,7 +59,7 @@ namespace SolvaNix
         /// <summary>
         /// With indent false the JSON is written on a single line.
         /// </summary>
-        public string ToJason(bool indent = false)
+        public string ToJson(bool indent = false)
         {
             Newtonsoft.Json.Formatting FormattingEnum = indent ? Newtonsoft.Json.Formatting.Indented : Newtonsoft.Json.Formatting.None;
             JsonSerializerSettings s = new JsonSerializerSettings();

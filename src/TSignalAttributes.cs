@@ -33,9 +33,9 @@ namespace SolvaNix
         }
 
         /// <summary>
-        /// To Jason
+        /// To JSON
         /// </summary>
-        public String ToJason()
+        public String ToJson()
         {
             return JsonConvert.SerializeObject(this);
         }

@@ -55,7 +55,7 @@ namespace SolvaNix
         /// <summary>
         /// Serializes every public field, including the nested ordered_signals list.
         /// </summary>
-        public String ToJason()
+        public String ToJson()
         {
             return JsonConvert.SerializeObject(this);
         }

@@ -175,7 +175,7 @@ namespace SolvaNix
             if (fibexDocument == null)
                 return;
 
-            string packageTxt = fibexDocument.FFlexrayNetObject.ToJason(false);
+            string packageTxt = fibexDocument.FFlexrayNetObject.ToJson(false);
             // Only the file's base name is kept. For example, "bus.xml" becomes the prefix string,
             // then "bus", then the suffix string.
             string jsonPath = StringResources.YBNDjaTKet8iWewx8p.VIKk8158ac(304) + System.IO.Path.GetFileNameWithoutExtension(strCurrentFileName) + StringResources.YBNDjaTKet8iWewx8p.VIKk8158ac(350);

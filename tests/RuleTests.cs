@@ -53,9 +53,9 @@ namespace SolvaNix.Tests
         public void SignalAttributesWriteDataIdOnlyForPropId()
         {
             TSignalAttributes AAttributes = new TSignalAttributes { GenSigDataId = "7", GenSigFuncType = "PropID", SigGroup = "G" };
-            Assert.Equal("{\"GenSigDataId\":\"7\",\"GenSigFuncType\":\"PropID\"}", AAttributes.ToJason());
+            Assert.Equal("{\"GenSigDataId\":\"7\",\"GenSigFuncType\":\"PropID\"}", AAttributes.ToJson());
             AAttributes.GenSigFuncType = "propid";
-            Assert.Equal("{\"GenSigFuncType\":\"propid\"}", AAttributes.ToJason());
+            Assert.Equal("{\"GenSigFuncType\":\"propid\"}", AAttributes.ToJson());
         }
 
         [Fact]
