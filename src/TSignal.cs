@@ -37,7 +37,7 @@ namespace SolvaNix
         /// Values come from the signal, its coding and the unit that the coding's first compu method
         /// names. LINEAR reads the numerator as offset and factor, TEXTTABLE one text per compu scale.
         /// </summary>
-        public void LoadParameter(SIGNAL_TYPE ASignalObject, CODING_TYPE ACodingObject, Dictionary<string, AA.UNIT> AUnitList)
+        public void LoadParameter(SIGNAL_TYPE ASignalObject, CODING_TYPE ACodingObject, Dictionary<string, ho.UNIT> AUnitList)
         {
             if (ASignalObject != null)
             {

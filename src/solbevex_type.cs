@@ -3,7 +3,7 @@ using FibexXml;
 
 namespace SolvaNix
 {
-    public class FrameTiming1
+    public class FrameTiming
     {
         public int slot;
         public int basecycle;
@@ -12,13 +12,13 @@ namespace SolvaNix
     public class FRAME_TRIGGER_TYPE
     {
         public FRAME_TYPE FFrame = null;
-        public List<FrameTiming1> FrameTimes = null;
+        public List<FrameTiming> FrameTimes = null;
         public string FIDRef = null;
         public FRAME_TRIGGER_TYPE()
         {
             // Timings start as an empty list and the reference starts as an empty string, never
             // null.
-            FrameTimes = new List<FrameTiming1>();
+            FrameTimes = new List<FrameTiming>();
             FIDRef = "";
         }
     }

@@ -187,10 +187,10 @@ namespace SolvaNix
                     // Uses the dictionary indexer, which throws KeyNotFoundException for a missing
                     // key. It never yields null for a missing key, so the null test below only
                     // skips entries stored as null.
-                    PduDefinition pdu1 = uFibex.uFPDUList[PDUs.PDU_INSTANCE[j].PDU_REF.ID_REF];
+                    PduDefinition pdu = uFibex.uFPDUList[PDUs.PDU_INSTANCE[j].PDU_REF.ID_REF];
 
-                    if (pdu1 != null)
-                        udtvFrame.Nodes.Add(pdu1.short_name);
+                    if (pdu != null)
+                        udtvFrame.Nodes.Add(pdu.short_name);
                 }
             }
 

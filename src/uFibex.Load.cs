@@ -33,7 +33,7 @@ namespace SolvaNix
             FClusterName = FCluster.SHORT_NAME;
             FFlexrayNetObject.cluster.LoadParameter(FCluster);
 
-            foreach (AA.UNIT AUnit in F.PROCESSING_INFORMATION.UNIT_SPEC.UNITS.UNIT)
+            foreach (ho.UNIT AUnit in F.PROCESSING_INFORMATION.UNIT_SPEC.UNITS.UNIT)
                 FUnitRefList.Add(AUnit.ID, AUnit);
 
             foreach (CODING_TYPE ACoding in F.PROCESSING_INFORMATION.CODINGS.CODING)
@@ -87,7 +87,7 @@ namespace SolvaNix
 
                     foreach (ABSOLUTELY_SCHEDULED_TIMING ATiming in ATriggering.TIMINGS.ABSOLUTELY_SCHEDULED_TIMING)
                     {
-                        FrameTiming1 AFrameTiming = new FrameTiming1();
+                        FrameTiming AFrameTiming = new FrameTiming();
                         AFrameTiming.slot = ATiming.SLOT_ID;
                         AFrameTiming.basecycle = ATiming.BASE_CYCLE;
                         AFrameTiming.repetition_cycle = ATiming.CYCLE_REPETITION;

@@ -4,7 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using FibexXml;
 using flexray;
-using AA;
+using ho;
 
 namespace SolvaNix
 {
@@ -15,7 +15,7 @@ namespace SolvaNix
         private FibexXml.FIBEX                      F;                      // Fibex
         
         public                string                FClusterName;               // Cluster Name
-        public                Dictionary<string, AA.UNIT>
+        public                Dictionary<string, ho.UNIT>
                                                     FUnitRefList;               // Unit Ref List
         public                Dictionary<string, CODING_TYPE>
                                                     FSignalCodingList;          // Signal Coding List
@@ -44,7 +44,7 @@ namespace SolvaNix
         {
             FClusterName = "";
 
-            FUnitRefList = new Dictionary<string, AA.UNIT>();
+            FUnitRefList = new Dictionary<string, ho.UNIT>();
 
             FSignalCodingList = new Dictionary<string, CODING_TYPE>();
 

@@ -237,7 +237,7 @@ namespace FibexXml
 
     public class UNITS : XmlObjectBase
     {
-        public List<AA.UNIT> UNIT { get; set; }
+        public List<ho.UNIT> UNIT { get; set; }
     }
 
     public class CODINGS : XmlObjectBase

@@ -1,6 +1,6 @@
 using LiquidTechnologies.Runtime;
 
-namespace AA
+namespace ho
 {
     public class UNIT : XmlObjectBase
     {
