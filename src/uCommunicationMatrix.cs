@@ -21,7 +21,7 @@ namespace SolvaNix
         /// selected always loads, and later the tree is rebuilt only when a different channel is
         /// chosen.
         /// </summary>
-        private int iChannelID = -1;
+        private int iChannelIndex = -1;
 
         private IContainer components;
         private Panel pnlLeft;
@@ -210,7 +210,7 @@ namespace SolvaNix
 
                 udtvTopology.Nodes.Add(udtvECU);
 
-                flexray.CONNECTOR_TYPE connector = (flexray.CONNECTOR_TYPE)uFibex.GetTransmitterWakeupChannel(ECUs[ECU].FECU, uFibex.FChannelList[AChnIndex].id);
+                flexray.CONNECTOR_TYPE connector = (flexray.CONNECTOR_TYPE)uFibex.GetConnectorOfChannel(ECUs[ECU].FECU, uFibex.FChannelList[AChnIndex].id);
 
                 // Tx Frames
                 FibexXml.OUTPUTS output;
@@ -322,12 +322,12 @@ namespace SolvaNix
                 return;
             }
 
-            if (iChannelID == (int) TNode.Tag)
+            if (iChannelIndex == (int) TNode.Tag)
                 return;
 
-            iChannelID = (int) TNode.Tag;
+            iChannelIndex = (int) TNode.Tag;
 
-            LoadChannelDatabase(iChannelID);
+            LoadChannelDatabase(iChannelIndex);
         }
 
         public enum ENODELAYER
@@ -380,19 +380,18 @@ namespace SolvaNix
             // The direct cast holds because every tagged node in tvDatabase is a uDefTreeview.
             tNode = (uDefTreeview) this.tvDatabase.SelectedNode;
 
-            ENODELAYER index = tNode.FNodeLayer;
             key = (String)tNode.Tag;
 
-            switch (index)
+            switch (tNode.FNodeLayer)
             {
                 case ENODELAYER.Ecu:
                     break;
 
                 case ENODELAYER.EcuTx:
                 case ENODELAYER.EcuRx:
-                    // Uses iChannelID, the channel that built the tree, so the tag is looked up in
+                    // Uses iChannelIndex, the channel that built the tree, so the tag is looked up in
                     // the same trigger list it came from.
-                    futFrame_trigger = uFibex.FChannelList[iChannelID].FFrameTriggerList[key];
+                    futFrame_trigger = uFibex.FChannelList[iChannelIndex].FFrameTriggerList[key];
                     ShowFrameTriggerInformation(futFrame_trigger);
                     break;
 
@@ -479,8 +478,8 @@ namespace SolvaNix
                 AddInfo("Repetition [" + i.ToString(), AFrameTrigger.FrameTimes[i].repetition_cycle.ToString());
             }
 
-            AddInfo("Transmitter Nodes", ShowAssociatedNodesInformation(uFibex.GetTransmitterNodesName(iChannelID, AFrameTrigger)));
-            AddInfo("Receiver Nodes", ShowAssociatedNodesInformation(uFibex.GetReceiverNodesName(iChannelID, AFrameTrigger)));
+            AddInfo("Transmitter Nodes", ShowAssociatedNodesInformation(uFibex.GetTransmitterNodesName(iChannelIndex, AFrameTrigger)));
+            AddInfo("Receiver Nodes", ShowAssociatedNodesInformation(uFibex.GetReceiverNodesName(iChannelIndex, AFrameTrigger)));
 
             lstGeneral.EndUpdate();
         }

@@ -107,7 +107,7 @@ namespace SolvaNix
             {
                 foreach (ECU_TYPE AECU in AElements.ECUS.ECU)
                 {
-                    flexray.CONNECTOR_TYPE AConnector = (flexray.CONNECTOR_TYPE)GetTransmitterWakeupChannel(AECU, FChannelList[i].id);
+                    flexray.CONNECTOR_TYPE AConnector = (flexray.CONNECTOR_TYPE)GetConnectorOfChannel(AECU, FChannelList[i].id);
                     if (AConnector == null)
                         continue;
 

@@ -117,24 +117,24 @@ namespace SolvaNix
             return ANodeList;
         }
 
-        // GET TRANSMITTER WAKEUP CHANNEL
-        public FibexXml.ICONNECTOR_TYPE GetTransmitterWakeupChannel(FibexXml.ECU_TYPE AECU, string AFQN)
+        // GET CONNECTOR OF CHANNEL
+        public FibexXml.ICONNECTOR_TYPE GetConnectorOfChannel(FibexXml.ECU_TYPE AECU, string AChannelID)
         {
             // Connector whose channel reference matches
             int i = 0;
-            FibexXml.ICONNECTOR_TYPE ATWakeupChannel;
+            FibexXml.ICONNECTOR_TYPE AConnector;
 
             if (AECU.CONNECTORS != null)
             {
                 while (i < (AECU.CONNECTORS.CONNECTOR.Count))
                 {
-                    ATWakeupChannel = AECU.CONNECTORS.CONNECTOR[i];
+                    AConnector = AECU.CONNECTORS.CONNECTOR[i];
 
                     // Compares plain strings, so the match is case-sensitive and needs the exact
                     // ID.
-                    if (ATWakeupChannel.CHANNEL_REF.ID_REF == AFQN)
+                    if (AConnector.CHANNEL_REF.ID_REF == AChannelID)
                     {
-                        return ATWakeupChannel;
+                        return AConnector;
                     }
 
                     i = i + 1;
