@@ -62,9 +62,6 @@ namespace SolvaNix
         /// </summary>
         public void LoadParameter(CLUSTER_TYPE AClusterObj)
         {
-            UInt32? max_frame_length_Nullable;
-            CLUSTER_TYPE_MEDIUM? medium_Nullable;
-            Int16? number_of_cycles_Nullable;
             short_name = AClusterObj.SHORT_NAME;
             // LONG-NAME is converted with ToString(), so it must not be null here.
             long_name = AClusterObj.LONG_NAME.ToString();
@@ -81,11 +78,11 @@ namespace SolvaNix
                 description = "";
             speed = AClusterObj.SPEED;           //SPEED
             is_high_bit_order = AClusterObj.IS_HIGH_LOW_BIT_ORDER;      //IS-HIGH-LOW-BIT-ORDER
-            // Enum value 0 maps to "CYCLIC" and 1 to "MONOTONIC". Any other value leaves the text
+            // SAWTOOTH maps to "CYCLIC" and MONOTONE to "MONOTONIC". Any other value leaves the text
             // empty rather than failing.
-            if (AClusterObj.BIT_COUNTING_POLICY != (BIT_COUNTING_POLICY)0)   //BIT-COUNTING-POLICY
+            if (AClusterObj.BIT_COUNTING_POLICY != BIT_COUNTING_POLICY.SAWTOOTH)   //BIT-COUNTING-POLICY
             {
-                if (AClusterObj.BIT_COUNTING_POLICY == (BIT_COUNTING_POLICY)1)
+                if (AClusterObj.BIT_COUNTING_POLICY == BIT_COUNTING_POLICY.MONOTONE)
                     bit_counting_policy = "MONOTONIC";
                 else
                     bit_counting_policy = "";
@@ -95,25 +92,22 @@ namespace SolvaNix
             protocol = AClusterObj.PROTOCOL;     //PROTOCOL
             protocol_version = AClusterObj.PROTOCOL_VERSION; //PROTOCOL-VERSION
             // An absent MAX-FRAME-LENGTH becomes 0, so 0 also means "not given".
-            max_frame_length_Nullable = AClusterObj.MAX_FRAME_LENGTH;
-            if (max_frame_length_Nullable.HasValue)
-                max_frame_length = max_frame_length_Nullable.Value;  //MAX-FRAME-LENGTH (uinteger)
+            if (AClusterObj.MAX_FRAME_LENGTH.HasValue)
+                max_frame_length = AClusterObj.MAX_FRAME_LENGTH.Value;  //MAX-FRAME-LENGTH (uinteger)
             else
-                max_frame_length = (uint)0;
+                max_frame_length = 0;
             // The medium name text comes from uFibexEnumDef. No MEDIUM gives an empty string.
             if (AClusterObj.MEDIUM != null)
             {
-                medium_Nullable = (CLUSTER_TYPE_MEDIUM?)AClusterObj.MEDIUM;
-                medium = uFibexEnumDef.GetMedium((CLUSTER_TYPE_MEDIUM?)medium_Nullable.Value);   //MEDIUM
+                medium = uFibexEnumDef.GetMedium(AClusterObj.MEDIUM);   //MEDIUM
             }
             else
                 medium = "";
             // An absent NUMBER-OF-CYCLES becomes 0, as with MAX-FRAME-LENGTH.
-            number_of_cycles_Nullable = AClusterObj.NUMBER_OF_CYCLES;
-            if (number_of_cycles_Nullable.HasValue)
-                number_of_cycles = number_of_cycles_Nullable.Value;  //NUMBER-OF-CYCLES
+            if (AClusterObj.NUMBER_OF_CYCLES.HasValue)
+                number_of_cycles = AClusterObj.NUMBER_OF_CYCLES.Value;  //NUMBER-OF-CYCLES
             else
-                number_of_cycles = (short)0;
+                number_of_cycles = 0;
             cycle = AClusterObj.CYCLE;  //CYCLE (ushort)  
             // BIT and SAMPLE-CLOCK-PERIOD are read with .Value. If either element is absent, the
             // nullable is empty and InvalidOperationException stops the load here, leaving the
@@ -165,7 +159,7 @@ namespace SolvaNix
             }
             // The nullable is converted to float before storing, so precision beyond float range
             // is lost. An absent value throws.
-            max_initialization_error = (float)AClusterObj.MAX_INITIALIZATION_ERROR.Value; ; //MAX-INITIALIZATION-ERROR (float nullable)
+            max_initialization_error = (float)AClusterObj.MAX_INITIALIZATION_ERROR.Value; //MAX-INITIALIZATION-ERROR (float nullable)
             cluster_drift_damping = AClusterObj.CLUSTER_DRIFT_DAMPING.Value;  //CLUSTER-DRIFT-DAMPING (byte nullable)
             offset_correction_start = AClusterObj.OFFSET_CORRECTION_START; //OFFSET-CORRECTION-START (ushort)
             max_without_clock_correction_fatal = AClusterObj.MAX_WITHOUT_CLOCK_CORRECTION_FATAL; //MAX-WITHOUT-CLOCK-CORRECTION-FATAL (byte)

@@ -61,9 +61,8 @@ namespace SolvaNix
         /// </summary>
         public string ToJson(bool indent = false)
         {
-            Newtonsoft.Json.Formatting FormattingEnum = indent ? Newtonsoft.Json.Formatting.Indented : Newtonsoft.Json.Formatting.None;
             JsonSerializerSettings s = new JsonSerializerSettings();
-            s.Formatting = FormattingEnum;
+            s.Formatting = indent ? Newtonsoft.Json.Formatting.Indented : Newtonsoft.Json.Formatting.None;
             return JsonConvert.SerializeObject(this,s);
         }
 

@@ -92,7 +92,7 @@ namespace SolvaNix
                     {
                         // If the choice is absent, is_high_low_byte_order and bit_posision keep
                         // their current values (false and 0 on a new instance).
-                        SIGNAL_INSTANCE_TYPE_Choice_Seq SignalInstanceTypeChoice = (SIGNAL_INSTANCE_TYPE_Choice_Seq)OrderedSignalChoice.SIGNAL_INSTANCE_TYPE_Choice_Seq;
+                        SIGNAL_INSTANCE_TYPE_Choice_Seq SignalInstanceTypeChoice = OrderedSignalChoice.SIGNAL_INSTANCE_TYPE_Choice_Seq;
                         if (SignalInstanceTypeChoice != null)
                         {
                             is_high_low_byte_order = SignalInstanceTypeChoice.IS_HIGH_LOW_BYTE_ORDER;

@@ -180,7 +180,7 @@ namespace SolvaNix
                 if (uFibex.FFrameList[frame].PDU_INSTANCES == null)
                     continue;
 
-                FibexXml.PDU_INSTANCES PDUs = (FibexXml.PDU_INSTANCES)uFibex.FFrameList[frame].PDU_INSTANCES;
+                FibexXml.PDU_INSTANCES PDUs = uFibex.FFrameList[frame].PDU_INSTANCES;
 
                 for (int j = 0; j < PDUs.PDU_INSTANCE.Count; j++)
                 {
@@ -500,7 +500,6 @@ namespace SolvaNix
         {
             string ss;
             int i;
-            double Factor, Offset, Denominator;
 
             lstGeneral.BeginUpdate();
 
@@ -545,13 +544,9 @@ namespace SolvaNix
                 AddInfo("Lower Limit", ARefernce.lowerlimit.ToString());
                 AddInfo("Upper Limit", ARefernce.upperlimit.ToString());
 
-                Factor = ARefernce.factor;
-                Offset = ARefernce.offset;
-                Denominator = ARefernce.denominator;
-
                 // The three values are shown as stored; no physical value is computed from them
                 // here.
-                AddInfo("COMPU-METHOD", "Factor = " + Factor.ToString() + " Offset = " + Offset.ToString() + " Denominator = " + Denominator.ToString());
+                AddInfo("COMPU-METHOD", "Factor = " + ARefernce.factor.ToString() + " Offset = " + ARefernce.offset.ToString() + " Denominator = " + ARefernce.denominator.ToString());
             }
             else if (ss == "TEXTTABLE")
             {

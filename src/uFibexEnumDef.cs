@@ -26,20 +26,16 @@ namespace SolvaNix
                 case Enumerations.MICROTICK.MT_1250NS:
                     Result = 0.025;
                     break;
-                // Unlisted members fall back to 0.0125, except underlying values 3 and 4, which
-                // map to 0.1 and 0.2. Named cases are matched first, so a named member never
-                // reaches this integer check.
+                // Other members fall back to 0.0125, except MT_5000NS and MT_10000NS, which map to
+                // 0.1 and 0.2.
                 default:
                     Result = 0.0125;
-                    // The cast lets enum values with no named case still be mapped by their
-                    // number.
-                    Int32 Index = (Int32)AMicroTick;
-                    switch (Index)
+                    switch (AMicroTick)
                     {
-                        case 3:
+                        case Enumerations.MICROTICK.MT_5000NS:
                             Result = 0.1;
                             break;
-                        case 4:
+                        case Enumerations.MICROTICK.MT_10000NS:
                             Result = 0.2;
                             break;
                         default:

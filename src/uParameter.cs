@@ -89,18 +89,17 @@ namespace SolvaNix
             for (int i = 0; i < this.FIBEX_ECUS.ECU.Count; i++)
             {
                 // Only the first controller and first connector of each ECU are read. An ECU with
-                // none throws here, and one whose element is not the FlexRay type throws
-                // InvalidCastException.
+                // none throws here.
                 flexray.CONTROLLER_TYPE ACONTROLLER_TYPE =
-                    (flexray.CONTROLLER_TYPE)(this.FIBEX_ECUS.ECU[i].CONTROLLERS.CONTROLLER[0]);
+                    this.FIBEX_ECUS.ECU[i].CONTROLLERS.CONTROLLER[0];
 
                 flexray.CONNECTOR_TYPE ACONNECTOR_TYPE =
-                    (flexray.CONNECTOR_TYPE)(this.FIBEX_ECUS.ECU[i].CONNECTORS.CONNECTOR[0]);
+                    this.FIBEX_ECUS.ECU[i].CONNECTORS.CONNECTOR[0];
 
                 // The nominal micro-per-macro and microtick values live in a choice group of the
                 // controller, not on the controller itself.
                 flexray.CONTROLLER_TYPE_Type_Seq_Choice AChoice =
-                    (flexray.CONTROLLER_TYPE_Type_Seq_Choice)ACONTROLLER_TYPE.CONTROLLER_TYPE_Type_Seq_Choice;
+                    ACONTROLLER_TYPE.CONTROLLER_TYPE_Type_Seq_Choice;
 
                 ALIST_CLUSTER_MICRO_PER_CYCLE.Add(ACONTROLLER_TYPE.MICRO_PER_CYCLE.ToString());
                 ALIST_NAME.Add(ACONTROLLER_TYPE.SHORT_NAME);
@@ -228,7 +227,7 @@ namespace SolvaNix
 
         /// <summary>
         /// Fills the tree from the first cluster only, replacing any earlier content. It throws if
-        /// the document has no clusters or the first one is not the FlexRay type.
+        /// the document has no clusters.
         /// </summary>
         public void LoadGeneralParameter()
         {
@@ -237,10 +236,10 @@ namespace SolvaNix
             this.tvFibex.Nodes.Clear();
             // The returned TreeNode is reused as the parent for the group's children; each later
             // Add of a top-level group reassigns it.
-            TreeNote = (TreeNode)this.tvFibex.Nodes.Add("CLUSTER");
+            TreeNote = this.tvFibex.Nodes.Add("CLUSTER");
 
             flexray.CLUSTER_TYPE ACLUSTER_TYPE =
-                (flexray.CLUSTER_TYPE)this.FIBEX.ELEMENTS.CLUSTERS.CLUSTER[0];
+                this.FIBEX.ELEMENTS.CLUSTERS.CLUSTER[0];
 
             this.lblParameterHead.Text = "CLUSTER: " + ACLUSTER_TYPE.SHORT_NAME;
 
@@ -258,7 +257,7 @@ namespace SolvaNix
             TreeNote.Nodes.Add("传输媒介: " + uFibexEnumDef.GetMedium(ACLUSTER_TYPE.MEDIUM).ToString());
             TreeNote.Nodes.Add("NUMBER_OF_CYCLES: " + ACLUSTER_TYPE.NUMBER_OF_CYCLES);
 
-            TreeNote = (TreeNode)this.tvFibex.Nodes.Add("TIMING");
+            TreeNote = this.tvFibex.Nodes.Add("TIMING");
             TreeNote.Nodes.Add("CYCLE: " + ACLUSTER_TYPE.CYCLE);
             // BIT and SAMPLE_CLOCK_PERIOD are nullable; .Value throws if the cluster omits them.
             TreeNote.Nodes.Add("BIT: " + uFibexEnumDef.GetBit(ACLUSTER_TYPE.BIT.Value));
@@ -279,7 +278,7 @@ namespace SolvaNix
             TreeNote.Nodes.Add("SYNC_NODE_MAX: " + ACLUSTER_TYPE.SYNC_NODE_MAX);
             TreeNote.Nodes.Add("NETWORK_MANAGEMENT_VECTOR_LENGTH: " + ACLUSTER_TYPE.NETWORK_MANAGEMENT_VECTOR_LENGTH);
 
-            TreeNote = (TreeNode)this.tvFibex.Nodes.Add("STARTUP");
+            TreeNote = this.tvFibex.Nodes.Add("STARTUP");
             TreeNote.Nodes.Add("LISTEN_NOISE: " + ACLUSTER_TYPE.LISTEN_NOISE);
             TreeNote.Nodes.Add("COLD_START_ATTEMPTS: " + ACLUSTER_TYPE.COLD_START_ATTEMPTS);
             TreeNote.Nodes.Add("CASRX_LOW_MAX: " + ACLUSTER_TYPE.CAS_RX_LOW_MAX);
@@ -297,17 +296,17 @@ namespace SolvaNix
             }
             else
             {
-                TreeNote.Nodes.Add("WAKE_UP_SYMBOL_RX_IDLE: " + ((flexray.WAKE_UP)ACLUSTER_TYPE.WAKE_UP).WAKE_UP_SYMBOL_RX_IDLE);
-                TreeNote.Nodes.Add("WAKE_UP_SYMBOL_RX_LOW: " + ((flexray.WAKE_UP)ACLUSTER_TYPE.WAKE_UP).WAKE_UP_SYMBOL_RX_LOW);
-                TreeNote.Nodes.Add("WAKE_UP_SYMBOL_RX_WINDOW: " + ((flexray.WAKE_UP)ACLUSTER_TYPE.WAKE_UP).WAKE_UP_SYMBOL_RX_WINDOW);
-                TreeNote.Nodes.Add("WAKE_UP_SYMBOL_TX_IDLE: " + ((flexray.WAKE_UP)ACLUSTER_TYPE.WAKE_UP).WAKE_UP_SYMBOL_TX_IDLE);
-                TreeNote.Nodes.Add("WAKE_UP_SYMBOL_TX_LOW: " + ((flexray.WAKE_UP)ACLUSTER_TYPE.WAKE_UP).WAKE_UP_SYMBOL_TX_LOW);
+                TreeNote.Nodes.Add("WAKE_UP_SYMBOL_RX_IDLE: " + ACLUSTER_TYPE.WAKE_UP.WAKE_UP_SYMBOL_RX_IDLE);
+                TreeNote.Nodes.Add("WAKE_UP_SYMBOL_RX_LOW: " + ACLUSTER_TYPE.WAKE_UP.WAKE_UP_SYMBOL_RX_LOW);
+                TreeNote.Nodes.Add("WAKE_UP_SYMBOL_RX_WINDOW: " + ACLUSTER_TYPE.WAKE_UP.WAKE_UP_SYMBOL_RX_WINDOW);
+                TreeNote.Nodes.Add("WAKE_UP_SYMBOL_TX_IDLE: " + ACLUSTER_TYPE.WAKE_UP.WAKE_UP_SYMBOL_TX_IDLE);
+                TreeNote.Nodes.Add("WAKE_UP_SYMBOL_TX_LOW: " + ACLUSTER_TYPE.WAKE_UP.WAKE_UP_SYMBOL_TX_LOW);
             }
 
             // Added after the wake-up entries so it is always the last STARTUP child.
             TreeNote.Nodes.Add("MAX_INITIALIZATION_ERROR: " + ACLUSTER_TYPE.MAX_INITIALIZATION_ERROR.ToString());
 
-            TreeNote = (TreeNode)this.tvFibex.Nodes.Add("CLOCK_CORRECTION");
+            TreeNote = this.tvFibex.Nodes.Add("CLOCK_CORRECTION");
             TreeNote.Nodes.Add("CLUSTER_DRIFT_DAMPING: " + ACLUSTER_TYPE.CLUSTER_DRIFT_DAMPING);
             TreeNote.Nodes.Add("OFFSET_CORRECTION_START: " + ACLUSTER_TYPE.OFFSET_CORRECTION_START);
             TreeNote.Nodes.Add("MAX_WITHOUT_CLOCK_CORRECTION_FATAL: " + ACLUSTER_TYPE.MAX_WITHOUT_CLOCK_CORRECTION_FATAL);

@@ -18,8 +18,8 @@ namespace SolvaNix.Tests
         [Fact]
         public void EnumLookupsFallBackForUnlistedValues()
         {
-            Assert.Equal(0.1, uFibexEnumDef.GetMicroTick((Enumerations.MICROTICK)3));
-            Assert.Equal(0.2, uFibexEnumDef.GetMicroTick((Enumerations.MICROTICK)4));
+            Assert.Equal(0.1, uFibexEnumDef.GetMicroTick(Enumerations.MICROTICK.MT_5000NS));
+            Assert.Equal(0.2, uFibexEnumDef.GetMicroTick(Enumerations.MICROTICK.MT_10000NS));
             Assert.Equal(0.0125, uFibexEnumDef.GetMicroTick((Enumerations.MICROTICK)9));
             Assert.Equal(0, uFibexEnumDef.GetSamplesPerMicroTick((Enumerations.CONTROLLER_TYPE_SAMPLES_PER_MICROTICK)9));
             Assert.Equal(0.1, uFibexEnumDef.GetBit((Enumerations.CLUSTER_TYPE_BIT)9));
