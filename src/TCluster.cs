@@ -78,8 +78,8 @@ namespace SolvaNix
                 description = "";
             speed = AClusterObj.SPEED;           //SPEED
             is_high_bit_order = AClusterObj.IS_HIGH_LOW_BIT_ORDER;      //IS-HIGH-LOW-BIT-ORDER
-            // SAWTOOTH maps to "CYCLIC" and MONOTONE to "MONOTONIC". Any other value leaves the text
-            // empty rather than failing.
+            // SAWTOOTH maps to "CYCLIC" and MONOTONE to "MONOTONIC". Any other value leaves the
+            // text empty rather than failing.
             if (AClusterObj.BIT_COUNTING_POLICY != BIT_COUNTING_POLICY.SAWTOOTH)   //BIT-COUNTING-POLICY
             {
                 if (AClusterObj.BIT_COUNTING_POLICY == BIT_COUNTING_POLICY.MONOTONE)

@@ -389,8 +389,8 @@ namespace SolvaNix
 
                 case ENODELAYER.EcuTx:
                 case ENODELAYER.EcuRx:
-                    // Uses iChannelIndex, the channel that built the tree, so the tag is looked up in
-                    // the same trigger list it came from.
+                    // Uses iChannelIndex, the channel that built the tree, so the tag is looked up
+                    // in the same trigger list it came from.
                     futFrame_trigger = uFibex.FChannelList[iChannelIndex].FFrameTriggerList[key];
                     ShowFrameTriggerInformation(futFrame_trigger);
                     break;
